@@ -1,8 +1,9 @@
 // Stand-in for Visual Studio's automation object (EnvDTE.DTE), the host that the GlassButton
 // installer drives through CreateObject("VisualStudio.DTE.7.1"). It is not Visual Studio: it
-// keeps only a toolbox, in Toolbox.txt beside this assembly, a line a tab and below it a line a
-// item (a tab, its name and its path), read when it is created and written on Quit. Only the
-// members the installer calls do work; every other member throws NotImplementedException.
+// keeps only a toolbox, in Toolbox.txt beside this assembly: a line for each tab, and below it a
+// line for each of its items (a tab character, the name, and a tab and the path where it has one),
+// read when it is created and written on Quit. Only the members the installer calls do work;
+// every other member throws NotImplementedException.
 using System;
 using System.Collections;
 using System.Collections.Generic;
