@@ -65,56 +65,62 @@ namespace GlassButtonCustomInstall
 			{
 				// open a handle to VS - minimized
 				EnvDTE.DTE v = OpenVisualStudioHandle();
-				// get toolbox
-				EnvDTE.Window w = v.Windows.Item(EnvDTE.Constants.vsWindowKindToolbox);
-				EnvDTE.ToolBox t = (EnvDTE.ToolBox)w.Object;
-				// get UControls toolbox
-				EnvDTE.ToolBoxTab tabUControls = null;
-				// iterate tabs looking for UControls
-				// if found, store reference in tabUControls
-				foreach (EnvDTE.ToolBoxTab tab in t.ToolBoxTabs)
-					if (tab.Name == "UControls")
-						tabUControls = tab;
-
-				if (tabUControls != null)
+				// make sure VS is closed no matter what happens (thrown exception)
+				try
 				{
-					// open properties window, and select toolbox
-					// this is necessary to perform the delete action
-					v.ExecuteCommand("View.PropertiesWindow", "");
-					tabUControls.Activate();
+					// get toolbox
+					EnvDTE.Window w = v.Windows.Item(EnvDTE.Constants.vsWindowKindToolbox);
+					EnvDTE.ToolBox t = (EnvDTE.ToolBox)w.Object;
+					// get UControls toolbox
+					EnvDTE.ToolBoxTab tabUControls = null;
+					// iterate tabs looking for UControls
+					// if found, store reference in tabUControls
+					foreach (EnvDTE.ToolBoxTab tab in t.ToolBoxTabs)
+						if (tab.Name == "UControls")
+							tabUControls = tab;
 
-					// iterate through the items in the UControls tab
-					// delete the GlassButton item
-					foreach (EnvDTE.ToolBoxItem tbi in tabUControls.ToolBoxItems)
+					if (tabUControls != null)
 					{
-						// Every item with this name is deleted. Each failure is reported on its
-						// own and the loop goes on.
-						if (tbi.Name == "GlassButton")
+						// open properties window, and select toolbox
+						// this is necessary to perform the delete action
+						v.ExecuteCommand("View.PropertiesWindow", "");
+						tabUControls.Activate();
+
+						// iterate through the items in the UControls tab
+						// delete the GlassButton item
+						foreach (EnvDTE.ToolBoxItem tbi in tabUControls.ToolBoxItems)
 						{
-							try
+							// Every item with this name is deleted. Each failure is reported on its
+							// own and the loop goes on.
+							if (tbi.Name == "GlassButton")
 							{
-								tbi.Delete();
-							}
-							catch (Exception ex)
-							{
-								MessageBox.Show("ToolBox Item Deletion Error Message:\n" + ex.Message, "Support Information");
+								try
+								{
+									tbi.Delete();
+								}
+								catch (Exception ex)
+								{
+									MessageBox.Show("ToolBox Item Deletion Error Message:\n" + ex.Message, "Support Information");
+								}
 							}
 						}
-					}
-					// once the GlassButton item has been removed,
-					// delete (hide) the UControls tab
-					try
-					{
-						tabUControls.Delete();
-					}
-					catch (Exception ex)
-					{
-						MessageBox.Show("Toolbox Tab Deletion Error Message:\n" + ex.Message, "Support Information");
+						// once the GlassButton item has been removed,
+						// delete (hide) the UControls tab
+						try
+						{
+							tabUControls.Delete();
+						}
+						catch (Exception ex)
+						{
+							MessageBox.Show("Toolbox Tab Deletion Error Message:\n" + ex.Message, "Support Information");
+						}
 					}
 				}
-				// The handle may come from an already running instance, which this also closes. It
-				// is reached only if nothing above threw.
-				v.Quit();				
+				finally
+				{
+					// The handle may come from an already running instance, which this also closes.
+					v.Quit();
+				}
 			}
 			catch
 			{
@@ -136,45 +142,45 @@ namespace GlassButtonCustomInstall
 			{
 				// open a handle to VS - minimized
 				EnvDTE.DTE v = OpenVisualStudioHandle();
-				// get toolbox
-				EnvDTE.Window w = v.Windows.Item(EnvDTE.Constants.vsWindowKindToolbox);
-				EnvDTE.ToolBox t = (EnvDTE.ToolBox)w.Object;
-				// get UControls toolbox
-				EnvDTE.ToolBoxTab tabUControls = null;
-				// iterate tabs looking for UControls
-				// if found, store reference in tabUControls
-				foreach (EnvDTE.ToolBoxTab tab in t.ToolBoxTabs)
-					if (tab.Name == "UControls")
-						tabUControls = tab;
-				// if the tab is still null, create "UControls" tab
-				if (tabUControls == null)
-					tabUControls = t.ToolBoxTabs.Add("UControls");
-				// open properties window, and select toolbox
-				// this is necessary to perform the add action
-				v.ExecuteCommand("View.PropertiesWindow", "");
-				tabUControls.Activate();
-				// EnvDTE collections are 1-based, so this selects the tab's first item.
-				tabUControls.ToolBoxItems.Item(1).Select();
-				// retrieve the GlassButton.dll reference				
-				String str = Assembly.GetExecutingAssembly().Location;
-				// Everything up to this assembly's file name is its folder, trailing separator
-				// included. Lowercasing makes the match ignore case. If the name is absent,
-				// IndexOf returns -1 and Substring throws, so no item is added.
-				str = str.Substring(0, str.ToLower().IndexOf("glassbuttoncustominstall.dll"));
-				// For example, "X:\Setup\GlassButtonCustomInstall.dll" gives
-				// "X:\Setup\..\bin\UControls.GlassButton.1.0.dll", the bin folder beside Setup.
-				String strAssemblyPath = str + @"..\bin\UControls.GlassButton.1.0.dll";
-				// add it to the UControls list, making sure VS is closed
-				// no matter what happens (thrown exception)
+				// make sure VS is closed no matter what happens (thrown exception)
 				// the program will stop without the Quit() if 
 				// an exception is thrown
 				try
 				{
+					// get toolbox
+					EnvDTE.Window w = v.Windows.Item(EnvDTE.Constants.vsWindowKindToolbox);
+					EnvDTE.ToolBox t = (EnvDTE.ToolBox)w.Object;
+					// get UControls toolbox
+					EnvDTE.ToolBoxTab tabUControls = null;
+					// iterate tabs looking for UControls
+					// if found, store reference in tabUControls
+					foreach (EnvDTE.ToolBoxTab tab in t.ToolBoxTabs)
+						if (tab.Name == "UControls")
+							tabUControls = tab;
+					// if the tab is still null, create "UControls" tab
+					if (tabUControls == null)
+						tabUControls = t.ToolBoxTabs.Add("UControls");
+					// open properties window, and select toolbox
+					// this is necessary to perform the add action
+					v.ExecuteCommand("View.PropertiesWindow", "");
+					tabUControls.Activate();
+					// EnvDTE collections are 1-based, so this selects the tab's first item.
+					tabUControls.ToolBoxItems.Item(1).Select();
+					// retrieve the GlassButton.dll reference				
+					String str = Assembly.GetExecutingAssembly().Location;
+					// Everything up to this assembly's file name is its folder, trailing separator
+					// included. Lowercasing makes the match ignore case. If the name is absent,
+					// IndexOf returns -1 and Substring throws, so no item is added.
+					str = str.Substring(0, str.ToLower().IndexOf("glassbuttoncustominstall.dll"));
+					// For example, "X:\Setup\GlassButtonCustomInstall.dll" gives
+					// "X:\Setup\..\bin\UControls.GlassButton.1.0.dll", the bin folder beside Setup.
+					String strAssemblyPath = str + @"..\bin\UControls.GlassButton.1.0.dll";
+					// add it to the UControls list
 					tabUControls.ToolBoxItems.Add("GlassButton", (object)strAssemblyPath, EnvDTE.vsToolBoxItemFormat.vsToolBoxItemFormatDotNETComponent);
 				}
 				finally
 				{
-					// Quit runs even if Add throws; the exception then reaches the empty outer
+					// Quit runs even if a step above throws; the exception then reaches the empty outer
 					// catch.
 					v.Quit();
 				}
