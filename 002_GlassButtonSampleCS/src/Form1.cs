@@ -555,8 +555,8 @@ namespace GlassButtonSampleCS
 		private void glassButton1_Click(object sender, EventArgs e)
 		{
 			// Every GlassButton shares this handler, and the check box is read on each click, so
-			// toggling it takes effect at once.
-			if(chkClickMessage.Checked)
+			// toggling it takes effect at once. Toggling the check box also reaches it, and shows nothing.
+			if(chkClickMessage.Checked && sender != chkClickMessage)
 				MessageBox.Show("You clicked a GlassButton!");
 		}
 
