@@ -176,7 +176,7 @@ namespace GlassButtonCustomInstall
 					// "X:\Setup\..\bin\UControls.GlassButton.1.0.dll", the bin folder beside Setup.
 					String strAssemblyPath = str + @"..\bin\UControls.GlassButton.1.0.dll";
 					// add it to the UControls list
-					tabUControls.ToolBoxItems.Add("GlassButton", (object)strAssemblyPath, EnvDTE.vsToolBoxItemFormat.vsToolBoxItemFormatDotNETComponent);
+					tabUControls.ToolBoxItems.Add("GlassButton", strAssemblyPath, EnvDTE.vsToolBoxItemFormat.vsToolBoxItemFormatDotNETComponent);
 				}
 				finally
 				{
@@ -205,17 +205,14 @@ namespace GlassButtonCustomInstall
 			try
 			{
 				// try to get an already opened handle to VS
-				EnvDTE.DTE d = (EnvDTE.DTE)System.Runtime.InteropServices.Marshal.GetActiveObject("VisualStudio.DTE.7.1");
-				return d;
+				return (EnvDTE.DTE)System.Runtime.InteropServices.Marshal.GetActiveObject("VisualStudio.DTE.7.1");
 			}
 			catch
 			{
 				// catch case: Visual Studio is closed, then open a new instance
 				// open visual studio
-				EnvDTE.DTE objDTE = (EnvDTE.DTE)Microsoft.VisualBasic.Interaction.CreateObject("VisualStudio.DTE.7.1", "");
-
 				// Errors from CreateObject propagate to the caller's catch.
-				return objDTE;
+				return (EnvDTE.DTE)Microsoft.VisualBasic.Interaction.CreateObject("VisualStudio.DTE.7.1", "");
 			}
 		}
 	}
